@@ -1883,8 +1883,9 @@ namespace poster {
          }
          catch (Exception ex)
          {
-            // On an exception the button keeps the "Sending..." caption and stays disabled,
-            // because the reset lines are only inside the try block.
+            //change the button back to normal
+            butSendRaw.Text = "Send Raw Post";
+            butSendRaw.Enabled = true;
             MessageBox.Show("Error sending raw request - " + ex.Message);
          }
       }

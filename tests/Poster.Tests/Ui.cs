@@ -5,6 +5,11 @@ using Xunit;
 
 namespace poster.Tests {
    using System;
+   using System.Net;
+   using System.Net.Sockets;
+   using System.Text;
+   using System.Text.RegularExpressions;
+   using System.Threading.Tasks;
    using System.Windows.Forms;
 
    //helpers that drive a shown poster form as a user would
@@ -49,6 +54,54 @@ namespace poster.Tests {
          timer.Stop();
          timer.Dispose();
          return shown;
+      }
+   }
+
+   //a listener on 127.0.0.1 that reads one request, answers it and closes the connection
+   class OneShotServer : IDisposable
+   {
+      TcpListener Listener = new TcpListener(IPAddress.Loopback, 0);
+      public Task<String> Request;
+
+      public OneShotServer(String answer)
+      {
+         Listener.Start();
+         Request = Task.Run(() =>
+         {
+            using (TcpClient client = Listener.AcceptTcpClient())
+            {
+               NetworkStream stream = client.GetStream();
+               String request = "";
+               byte[] buffer = new byte[4096];
+               int read = 1;
+               while (read > 0 && !IsComplete(request))
+               {
+                  read = stream.Read(buffer, 0, buffer.Length);
+                  request = request + Encoding.ASCII.GetString(buffer, 0, read);
+               }
+               byte[] reply = Encoding.ASCII.GetBytes(answer);
+               stream.Write(reply, 0, reply.Length);
+               return request;
+            }
+         });
+      }
+
+      public int Port
+      {
+         get { return ((IPEndPoint)Listener.LocalEndpoint).Port; }
+      }
+
+      //the headers have ended and as many body bytes as Content-Length names have come
+      static bool IsComplete(String request)
+      {
+         int end = request.IndexOf("\r\n\r\n");
+         Match length = Regex.Match(request, @"Content-Length: (\d+)", RegexOptions.IgnoreCase);
+         return end >= 0 && (!length.Success || request.Length - end - 4 >= Int32.Parse(length.Groups[1].Value));
+      }
+
+      public void Dispose()
+      {
+         Listener.Stop();
       }
    }
 }
