@@ -1555,9 +1555,9 @@ namespace poster {
             }
             if (chkIfModifiedSince.Checked)
             {
-               // This uses the DateTime default ToString in the current culture, as the raw
+               // The picker's value is written as an HTTP date (RFC 1123, in UTC), as the raw
                // request does.
-               perlScript = perlScript + "my $if_modified_since = \"" + dtpIfModifiedSince.Value + "\";\r\n";
+               perlScript = perlScript + "my $if_modified_since = \"" + dtpIfModifiedSince.Value.ToUniversalTime().ToString("r") + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tIf_Modified_Since => $if_modified_since,\r\n";
             }
             if (chkIfMatch.Checked)
@@ -1763,9 +1763,9 @@ namespace poster {
          }
          if (chkIfModifiedSince.Checked)
          {
-            // This uses the DateTime default ToString, which follows the current culture, so the
-            // text is not a fixed HTTP date format.
-            requestString = requestString + "If-Modified-Since: " + dtpIfModifiedSince.Value + "\r\n";
+            // The picker's value is written as an HTTP date (RFC 1123, in UTC), the format a
+            // server reads.
+            requestString = requestString + "If-Modified-Since: " + dtpIfModifiedSince.Value.ToUniversalTime().ToString("r") + "\r\n";
          }
          if (chkIfMatch.Checked)
          {
@@ -1935,11 +1935,8 @@ namespace poster {
 
             //build the socket
             perlSource = perlSource + "\r\n\t#Create socket\r\n";
-            // The host and port fall back to these literals when sendRequest is called without
-            // arguments, which the loop above always does; the txtHost and txtPort values are not
-            // used.
-            perlSource = perlSource + "\tmy $host = shift || 'login.live.com';\r\n";
-            perlSource = perlSource + "\tmy $port = shift || 80;\r\n";
+            perlSource = perlSource + "\tmy $host = shift || '" + txtHost.Text + "';\r\n";
+            perlSource = perlSource + "\tmy $port = shift || " + txtPort.Text + ";\r\n";
             perlSource = perlSource + "\tmy $sock = new IO::Socket::INET(\r\n";
             perlSource = perlSource + "\t\tPeerAddr => $host,\r\n";
             perlSource = perlSource + "\t\tPeerPort => $port,\r\n";

@@ -7,14 +7,6 @@ namespace poster.Tests {
    {
       const String Answer = "HTTP/1.0 200 OK\r\nX-Served: loopback\r\nContent-Length: 5\r\n\r\nhello";
 
-      static void FillPost(Form form, String url)
-      {
-         Ui.Get<TextBox>(form, "txtURL").Text = url;
-         Ui.Get<DataGridView>(form, "dgPostData").Rows.Add("a", "1");
-         Ui.Get<DataGridView>(form, "dgPostData").Rows.Add("b", "2");
-         Ui.Get<DataGridView>(form, "dgHeader").Rows.Add("X-Test", "yes");
-      }
-
       static void FillRaw(Form form, String host, int port, String raw)
       {
          Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
@@ -29,7 +21,7 @@ namespace poster.Tests {
          using (OneShotServer server = new OneShotServer(Answer))
          using (Poster form = Ui.Open())
          {
-            FillPost(form, "http://127.0.0.1:" + server.Port + "/path");
+            Ui.FillPost(form, "http://127.0.0.1:" + server.Port + "/path");
             Assert.Null(Ui.Click(form, "butSend"));
             String request = server.Request.Result;
             Assert.StartsWith("POST /path HTTP/1.1\r\n", request);

@@ -5,12 +5,14 @@ using Xunit;
 
 namespace poster.Tests {
    using System;
+   using System.Diagnostics;
    using System.Net;
    using System.Net.Sockets;
    using System.Text;
    using System.Text.RegularExpressions;
    using System.Threading.Tasks;
    using System.Windows.Forms;
+   using Xunit;
 
    //helpers that drive a shown poster form as a user would
    static class Ui
@@ -26,6 +28,46 @@ namespace poster.Tests {
       public static T Get<T>(Form form, String name) where T : Control
       {
          return (T)form.Controls.Find(name, true)[0];
+      }
+
+      //the post data rows a/1 and b/2 and the custom header row X-Test/yes
+      public static void FillPost(Form form, String url)
+      {
+         Get<TextBox>(form, "txtURL").Text = url;
+         Get<DataGridView>(form, "dgPostData").Rows.Add("a", "1");
+         Get<DataGridView>(form, "dgPostData").Rows.Add("b", "2");
+         Get<DataGridView>(form, "dgHeader").Rows.Add("X-Test", "yes");
+      }
+
+      //answers the save dialog with a full path
+      public static Action<Form> SaveAs(String path)
+      {
+         return dialog =>
+         {
+            foreach (Control control in dialog.Controls)
+            {
+               if (control.GetType() == typeof(ComboBox) && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+               {
+                  control.Text = path;
+               }
+            }
+            foreach (Control control in dialog.Controls)
+            {
+               if (control is Button && control.Text == "Save")
+               {
+                  ((Button)control).PerformClick();
+               }
+            }
+         };
+      }
+
+      //perl -c on a script passes
+      public static void AssertPerlCompiles(String path)
+      {
+         Process perl = Process.Start(new ProcessStartInfo("perl", "-c \"" + path + "\"") { UseShellExecute = false, RedirectStandardError = true });
+         String errors = perl.StandardError.ReadToEnd();
+         perl.WaitForExit();
+         Assert.True(perl.ExitCode == 0, errors);
       }
 
       //clicks a button while a timer answers the modal form it opens; returns that form, or null
