@@ -1617,10 +1617,9 @@ namespace poster {
             {
                for (int i = 0; i < formRows; i++)
                {
-                  // The custom header's name is used directly in the Perl variable name, so it
-                  // must be a valid Perl identifier fragment; a name containing "-" produces a
-                  // broken script.
-                  perlScript = perlScript + "my $" + Convert.ToString(dgHeader.Rows[i].Cells[0].Value) + "_custom_header = \"" + Convert.ToString(dgHeader.Rows[i].Cells[1].Value) + "\";\r\n";
+                  // The custom header's name, with "-" turned into "_", is used in the Perl
+                  // variable name; HTTP::Headers turns "_" back into "-" when it sends.
+                  perlScript = perlScript + "my $" + Convert.ToString(dgHeader.Rows[i].Cells[0].Value).Replace("-", "_") + "_custom_header = \"" + Convert.ToString(dgHeader.Rows[i].Cells[1].Value) + "\";\r\n";
                }
             }
 
@@ -1659,13 +1658,12 @@ namespace poster {
                for (int i = 0; i < formRows; i++)
                {
                   // This key must match the variable name built from the same header name above.
-                  perlScript = perlScript + "\t\t" + Convert.ToString(dgHeader.Rows[i].Cells[0].Value) + " => $" + Convert.ToString(dgHeader.Rows[i].Cells[0].Value) + "_custom_header,\r\n";
+                  perlScript = perlScript + "\t\t" + Convert.ToString(dgHeader.Rows[i].Cells[0].Value).Replace("-", "_") + " => $" + Convert.ToString(dgHeader.Rows[i].Cells[0].Value).Replace("-", "_") + "_custom_header,\r\n";
                }
             }
-            // This strips the last three characters, ",\r\n", from the final header entry so that
-            // ";" can end the HTTP::Headers statement. If no header was added, it cuts into the
-            // "new HTTP::Headers\r\n" line instead.
-            perlScript = perlScript.Remove(perlScript.Length - 3);
+            // This strips the trailing ",\r\n" from the final header entry, or the line break after
+            // "new HTTP::Headers" when no header was added, so that ";" can end the statement.
+            perlScript = perlScript.TrimEnd(',', '\r', '\n');
             perlScript = perlScript + ";\r\n";
             perlScript = perlScript + "\r\n\tmy $request = HTTP::Request->new(POST => $url, $header, $post_data);\r\n";
             perlScript = perlScript + "\r\n\tmy $res = $ua->request($request);\r\n";

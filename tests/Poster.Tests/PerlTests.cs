@@ -1,0 +1,58 @@
+namespace poster.Tests {
+   using System;
+   using System.Globalization;
+   using System.IO;
+   using System.Text.RegularExpressions;
+   using System.Windows.Forms;
+   using Xunit;
+
+   public class PerlTests
+   {
+      static String Export(Poster form)
+      {
+         String path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pl");
+         Assert.NotNull(Ui.Click(form, "butExportPerl", Ui.SaveAs(path)));
+         String script = File.ReadAllText(path);
+         Ui.AssertPerlCompiles(path);
+         File.Delete(path);
+         return script;
+      }
+
+      [Fact]
+      public void ExportPostToPerlSavesAScriptWithTheCheckedHeaders()
+      {
+         using (Poster form = Ui.Open())
+         {
+            Ui.FillPost(form, "http://127.0.0.1:8080/path");
+            Ui.Get<CheckBox>(form, "chkIfModifiedSince").Checked = true;
+            String script = Export(form);
+            Assert.Contains("my $url = \"http://127.0.0.1:8080/path\";", script);
+            Assert.Contains("my $post_data = \"a=1&b=2\";", script);
+            Assert.Contains("new HTTP::Headers\r\n\t\tAccept => $accept,\r\n\t\tContent_Type => $content_type,\r\n", script);
+            Assert.Contains("\t\tCache_Control => $cache_control,\r\n\t\tAccept_Language => $accept_language,\r\n", script);
+            Assert.Contains("$ua->agent($user_agent);", script);
+            Assert.Contains("my $X_Test_custom_header = \"yes\";", script);
+            Assert.Contains("\t\tX_Test => $X_Test_custom_header;\r\n", script);
+            String since = Regex.Match(script, "my \\$if_modified_since = \"(.*)\";").Groups[1].Value;
+            DateTime.ParseExact(since, "r", CultureInfo.InvariantCulture);
+         }
+      }
+
+      [Fact]
+      public void ExportPostToPerlWithNoHeaderInTheList()
+      {
+         using (Poster form = Ui.Open())
+         {
+            Ui.Get<TextBox>(form, "txtURL").Text = "http://127.0.0.1:8080/path";
+            foreach (Control control in Ui.Get<Panel>(form, "panel1").Controls)
+            {
+               if (control is CheckBox && control.Name != "chkUserAgent")
+               {
+                  ((CheckBox)control).Checked = false;
+               }
+            }
+            Assert.Contains("my $header = new HTTP::Headers;\r\n", Export(form));
+         }
+      }
+   }
+}
