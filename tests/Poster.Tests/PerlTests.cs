@@ -1,23 +1,12 @@
 namespace poster.Tests {
    using System;
    using System.Globalization;
-   using System.IO;
    using System.Text.RegularExpressions;
    using System.Windows.Forms;
    using Xunit;
 
    public class PerlTests
    {
-      static String Export(Poster form)
-      {
-         String path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pl");
-         Assert.NotNull(Ui.Click(form, "butExportPerl", Ui.SaveAs(path)));
-         String script = File.ReadAllText(path);
-         Ui.AssertPerlCompiles(path);
-         File.Delete(path);
-         return script;
-      }
-
       [Fact]
       public void ExportPostToPerlSavesAScriptWithTheCheckedHeaders()
       {
@@ -25,7 +14,7 @@ namespace poster.Tests {
          {
             Ui.FillPost(form, "http://127.0.0.1:8080/path");
             Ui.Get<CheckBox>(form, "chkIfModifiedSince").Checked = true;
-            String script = Export(form);
+            String script = Ui.Export(form, "butExportPerl");
             Assert.Contains("my $url = \"http://127.0.0.1:8080/path\";", script);
             Assert.Contains("my $post_data = \"a=1&b=2\";", script);
             Assert.Contains("new HTTP::Headers\r\n\t\tAccept => $accept,\r\n\t\tContent_Type => $content_type,\r\n", script);
@@ -51,7 +40,7 @@ namespace poster.Tests {
                   ((CheckBox)control).Checked = false;
                }
             }
-            Assert.Contains("my $header = new HTTP::Headers;\r\n", Export(form));
+            Assert.Contains("my $header = new HTTP::Headers;\r\n", Ui.Export(form, "butExportPerl"));
          }
       }
    }

@@ -1,7 +1,6 @@
 namespace poster.Tests {
    using System;
    using System.Globalization;
-   using System.IO;
    using System.Text.RegularExpressions;
    using System.Windows.Forms;
    using Xunit;
@@ -43,21 +42,17 @@ namespace poster.Tests {
       [Fact]
       public void ExportRawPostToPerlSavesAScriptForTheRawTabsHost()
       {
-         String path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pl");
          using (Poster form = Ui.Open())
          {
             Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
             Ui.Get<TextBox>(form, "txtHost").Text = "127.0.0.1";
             Ui.Get<TextBox>(form, "txtPort").Text = "8080";
             Ui.Get<TextBox>(form, "txtRaw").Text = "POST /raw HTTP/1.0\r\nContent-Length: 3\r\n\r\nx=1";
-            Assert.NotNull(Ui.Click(form, "butExportRawPerl", Ui.SaveAs(path)));
+            String script = Ui.Export(form, "butExportRawPerl");
+            Assert.Contains("$request = \"POST /raw HTTP/1.0\\nContent-Length: 3\\n\\nx=1\";", script);
+            Assert.Contains("my $host = shift || '127.0.0.1';", script);
+            Assert.Contains("my $port = shift || 8080;", script);
          }
-         String script = File.ReadAllText(path);
-         Assert.Contains("$request = \"POST /raw HTTP/1.0\\nContent-Length: 3\\n\\nx=1\";", script);
-         Assert.Contains("my $host = shift || '127.0.0.1';", script);
-         Assert.Contains("my $port = shift || 8080;", script);
-         Ui.AssertPerlCompiles(path);
-         File.Delete(path);
       }
    }
 }

@@ -6,6 +6,7 @@ using Xunit;
 namespace poster.Tests {
    using System;
    using System.Diagnostics;
+   using System.IO;
    using System.Net;
    using System.Net.Sockets;
    using System.Text;
@@ -61,13 +62,18 @@ namespace poster.Tests {
          };
       }
 
-      //perl -c on a script passes
-      public static void AssertPerlCompiles(String path)
+      //clicks an export button, saves the script to a temp file, checks it with perl -c and returns it
+      public static String Export(Form form, String button)
       {
+         String path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pl");
+         Assert.NotNull(Click(form, button, SaveAs(path)));
+         String script = File.ReadAllText(path);
          Process perl = Process.Start(new ProcessStartInfo("perl", "-c \"" + path + "\"") { UseShellExecute = false, RedirectStandardError = true });
          String errors = perl.StandardError.ReadToEnd();
          perl.WaitForExit();
+         File.Delete(path);
          Assert.True(perl.ExitCode == 0, errors);
+         return script;
       }
 
       //clicks a button while a timer answers the modal form it opens; returns that form, or null
