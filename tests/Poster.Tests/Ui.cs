@@ -1,7 +1,5 @@
-using Xunit;
-
 //forms are made one test at a time
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace poster.Tests {
    using System;
@@ -108,15 +106,15 @@ namespace poster.Tests {
    //a listener on 127.0.0.1 that reads one request, answers it and closes the connection
    class OneShotServer : IDisposable
    {
-      TcpListener Listener = new TcpListener(IPAddress.Loopback, 0);
+      TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
       public Task<String> Request;
 
       public OneShotServer(String answer)
       {
-         Listener.Start();
+         listener.Start();
          Request = Task.Run(() =>
          {
-            using (TcpClient client = Listener.AcceptTcpClient())
+            using (TcpClient client = listener.AcceptTcpClient())
             {
                NetworkStream stream = client.GetStream();
                String request = "";
@@ -136,7 +134,7 @@ namespace poster.Tests {
 
       public int Port
       {
-         get { return ((IPEndPoint)Listener.LocalEndpoint).Port; }
+         get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
       }
 
       //the headers have ended and as many body bytes as Content-Length names have come
@@ -149,7 +147,7 @@ namespace poster.Tests {
 
       public void Dispose()
       {
-         Listener.Stop();
+         listener.Stop();
       }
    }
 }
