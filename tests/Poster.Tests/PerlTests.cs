@@ -1,7 +1,5 @@
 namespace poster.Tests {
    using System;
-   using System.Globalization;
-   using System.Text.RegularExpressions;
    using System.Windows.Forms;
    using Xunit;
 
@@ -22,8 +20,7 @@ namespace poster.Tests {
             Assert.Contains("$ua->agent($user_agent);", script);
             Assert.Contains("my $X_Test_custom_header = \"yes\";", script);
             Assert.Contains("\t\tX_Test => $X_Test_custom_header;\r\n", script);
-            String since = Regex.Match(script, "my \\$if_modified_since = \"(.*)\";").Groups[1].Value;
-            DateTime.ParseExact(since, "r", CultureInfo.InvariantCulture);
+            Ui.AssertHttpDate(script, "my \\$if_modified_since = \"(.*)\";");
          }
       }
 

@@ -1,7 +1,5 @@
 namespace poster.Tests {
    using System;
-   using System.Globalization;
-   using System.Text.RegularExpressions;
    using System.Windows.Forms;
    using Xunit;
 
@@ -21,8 +19,7 @@ namespace poster.Tests {
             Assert.Contains("\r\nContent-Length: 7\r\n", raw);
             Assert.Contains("\r\nContent-Type: application/x-www-form-urlencoded\r\n", raw);
             Assert.EndsWith("\r\nX-Test: yes\r\n\r\na=1&b=2", raw);
-            String since = Regex.Match(raw, "\r\nIf-Modified-Since: (.*)\r\n").Groups[1].Value;
-            DateTime.ParseExact(since, "r", CultureInfo.InvariantCulture);
+            Ui.AssertHttpDate(raw, "\r\nIf-Modified-Since: (.*)\r\n");
             Assert.Equal("127.0.0.1", Ui.Get<TextBox>(form, "txtHost").Text);
             Assert.Equal("8080", Ui.Get<TextBox>(form, "txtPort").Text);
             Assert.Equal("tabRaw", Ui.Get<TabControl>(form, "tabControl1").SelectedTab.Name);

@@ -4,6 +4,7 @@
 namespace poster.Tests {
    using System;
    using System.Diagnostics;
+   using System.Globalization;
    using System.IO;
    using System.Net;
    using System.Net.Sockets;
@@ -72,6 +73,12 @@ namespace poster.Tests {
          File.Delete(path);
          Assert.True(perl.ExitCode == 0, errors);
          return script;
+      }
+
+      //the value that the pattern's group takes in the text is an HTTP date (RFC 1123)
+      public static void AssertHttpDate(String text, String pattern)
+      {
+         DateTime.ParseExact(Regex.Match(text, pattern).Groups[1].Value, "r", CultureInfo.InvariantCulture);
       }
 
       //clicks a button while a timer answers the modal form it opens; returns that form, or null
