@@ -1373,6 +1373,9 @@ namespace poster {
                StreamReader responseStreamReader = new StreamReader(responseStream);
                msg = msg + responseStreamReader.ReadToEnd();
                txtResult.Text = msg;
+
+               //close the response so its connection can be used again
+               myHttpWebResponse.Close();
             }
             catch (WebException ex)
             {
@@ -1830,6 +1833,7 @@ namespace poster {
       //Button event to send the raw post
       private void butSendRaw_Click(object sender, System.EventArgs e)
       {
+         TcpClient tcpClient = null;
          try
          {
             //check the variables
@@ -1840,7 +1844,7 @@ namespace poster {
                butSendRaw.Enabled = false;
 
                //open the connection
-               TcpClient tcpClient = new TcpClient(txtHost.Text, Convert.ToInt32(txtPort.Text));
+               tcpClient = new TcpClient(txtHost.Text, Convert.ToInt32(txtPort.Text));
 
                //convert the post string to bytes
                byte[] dataBytes = System.Text.Encoding.ASCII.GetBytes(txtRaw.Text);
@@ -1851,6 +1855,9 @@ namespace poster {
 
                //write to the stream
                netStream.Write(dataBytes, 0, dataBytes.Length);
+
+               //end the sending side, so that a keep-alive server closes the connection after its answer
+               tcpClient.Client.Shutdown(SocketShutdown.Send);
 
                //get the response
                String str = streamReader.ReadToEnd();
@@ -1881,6 +1888,12 @@ namespace poster {
          }
          catch (Exception ex)
          {
+            //close the connection
+            if (tcpClient != null)
+            {
+               tcpClient.Close();
+            }
+
             //change the button back to normal
             butSendRaw.Text = "Send Raw Post";
             butSendRaw.Enabled = true;

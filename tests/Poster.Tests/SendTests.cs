@@ -39,8 +39,8 @@ namespace poster.Tests {
       [Fact]
       public void SendRawPostDeliversTheTextAndShowsTheAnswer()
       {
-         String raw = "POST /raw HTTP/1.0\r\nContent-Length: 3\r\n\r\nx=1";
-         using (OneShotServer server = new OneShotServer(Answer))
+         String raw = "POST /raw HTTP/1.1\r\nContent-Length: 3\r\n\r\nx=1";
+         using (OneShotServer server = new OneShotServer(Answer, true))
          using (Poster form = Ui.Open())
          {
             FillRaw(form, "127.0.0.1", server.Port, raw);

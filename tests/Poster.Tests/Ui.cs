@@ -110,13 +110,14 @@ namespace poster.Tests {
       }
    }
 
-   //a listener on 127.0.0.1 that reads one request, answers it and closes the connection
+   //a listener on 127.0.0.1 that reads one request, answers it and closes the connection;
+   //one that keeps alive first waits for the client to end its side, and fails after three idle seconds
    class OneShotServer : IDisposable
    {
       TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
       public Task<String> Request;
 
-      public OneShotServer(String answer)
+      public OneShotServer(String answer, bool keepAlive = false)
       {
          listener.Start();
          Request = Task.Run(() =>
@@ -134,6 +135,11 @@ namespace poster.Tests {
                }
                byte[] reply = Encoding.ASCII.GetBytes(answer);
                stream.Write(reply, 0, reply.Length);
+               if (keepAlive)
+               {
+                  stream.ReadTimeout = 3000;
+                  stream.Read(buffer, 0, buffer.Length);
+               }
                return request;
             }
          });
