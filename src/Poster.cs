@@ -1494,66 +1494,66 @@ namespace poster {
             perlScript = perlScript + "#Variable Declarations\r\n";
             // AbsoluteUri normalises the URL, for example by adding a "/" path, and the Uri
             // constructor throws on an invalid URL, which the catch reports.
-            perlScript = perlScript + "my $url = \"" + url.AbsoluteUri + "\";\r\n";
+            perlScript = perlScript + "my $url = \"" + perlString(url.AbsoluteUri) + "\";\r\n";
             if (chkAccept.Checked)
             {
-               perlScript = perlScript + "my $accept = \"" + txtAccept.Text + "\";\r\n";
+               perlScript = perlScript + "my $accept = \"" + perlString(txtAccept.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tAccept => $accept,\r\n";
             }
             if (chkUserAgent.Checked)
             {
                // User-Agent is not added to the header list; the script applies it later through
                // $ua->agent.
-               perlScript = perlScript + "my $user_agent = \"" + txtUserAgent.Text + "\";\r\n";
+               perlScript = perlScript + "my $user_agent = \"" + perlString(txtUserAgent.Text) + "\";\r\n";
             }
             if (chkContentType.Checked)
             {
-               perlScript = perlScript + "my $content_type= \"" + txtContentType.Text + "\";\r\n";
+               perlScript = perlScript + "my $content_type= \"" + perlString(txtContentType.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tContent_Type => $content_type,\r\n";
             }
             if (chkUaCpu.Checked)
             {
-               perlScript = perlScript + "my $ua_cpu = \"" + txtUaCpu.Text + "\";\r\n";
+               perlScript = perlScript + "my $ua_cpu = \"" + perlString(txtUaCpu.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tUA_CPU => $ua_cpu,\r\n";
             }
             if (chkCacheControl.Checked)
             {
-               perlScript = perlScript + "my $cache_control = \"" + txtCacheControl.Text + "\";\r\n";
+               perlScript = perlScript + "my $cache_control = \"" + perlString(txtCacheControl.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tCache_Control => $cache_control,\r\n";
             }
             if (chkAcceptLanguage.Checked)
             {
-               perlScript = perlScript + "my $accept_language = \"" + txtAcceptLanguage.Text + "\";\r\n";
+               perlScript = perlScript + "my $accept_language = \"" + perlString(txtAcceptLanguage.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tAccept_Language => $accept_language,\r\n";
             }
             if (chkReferrer.Checked)
             {
-               perlScript = perlScript + "my $referer = \"" + txtReferrer.Text + "\";\r\n";
+               perlScript = perlScript + "my $referer = \"" + perlString(txtReferrer.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tReferer => $referer,\r\n";
             }
             if (chkAcceptCharset.Checked)
             {
-               perlScript = perlScript + "my $accept_charset = \"" + txtAcceptCharset.Text + "\";\r\n";
+               perlScript = perlScript + "my $accept_charset = \"" + perlString(txtAcceptCharset.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tAccept_Charset => $accept_charset,\r\n";
             }
             if (chkCookie.Checked)
             {
-               perlScript = perlScript + "my $cookie = \"" + txtCookie.Text + "\";\r\n";
+               perlScript = perlScript + "my $cookie = \"" + perlString(txtCookie.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tCookie => $cookie,\r\n";
             }
             if (chkAcceptEncoding.Checked)
             {
-               perlScript = perlScript + "my $accept_encoding = \"" + txtAcceptEncoding.Text + "\";\r\n";
+               perlScript = perlScript + "my $accept_encoding = \"" + perlString(txtAcceptEncoding.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tAccept_Encoding => $accept_encoding,\r\n";
             }
             if (chkAuthorization.Checked)
             {
-               perlScript = perlScript + "my $authorization = \"" + txtAuthorization.Text + "\";\r\n";
+               perlScript = perlScript + "my $authorization = \"" + perlString(txtAuthorization.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tAuthorization => $authorization,\r\n";
             }
             if (chkFrom.Checked)
             {
-               perlScript = perlScript + "my $from = \"" + txtFrom.Text + "\";\r\n";
+               perlScript = perlScript + "my $from = \"" + perlString(txtFrom.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tFrom => $from,\r\n";
             }
             if (chkIfModifiedSince.Checked)
@@ -1565,52 +1565,52 @@ namespace poster {
             }
             if (chkIfMatch.Checked)
             {
-               perlScript = perlScript + "my $if_match = \"" + txtIfMatch.Text + "\";\r\n";
+               perlScript = perlScript + "my $if_match = \"" + perlString(txtIfMatch.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tIf_Match => $if_match,\r\n";
             }
             if (chkIfNoneMatch.Checked)
             {
-               perlScript = perlScript + "my $if_none_match = \"" + txtIfNoneMatch.Text + "\";\r\n";
+               perlScript = perlScript + "my $if_none_match = \"" + perlString(txtIfNoneMatch.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tIf_None_Match => $if_none_match,\r\n";
             }
             if (chkIfRange.Checked)
             {
-               perlScript = perlScript + "my $if_range = \"" + txtIfRange.Text + "\";\r\n";
+               perlScript = perlScript + "my $if_range = \"" + perlString(txtIfRange.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tIf_Range => $if_range,\r\n";
             }
             if (chkIfUnmodifiedSince.Checked)
             {
-               perlScript = perlScript + "my $if_unmodified_since = \"" + txtIfUnmodifiedSince.Text + "\";\r\n";
+               perlScript = perlScript + "my $if_unmodified_since = \"" + perlString(txtIfUnmodifiedSince.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tIf_Unmodified_Since => $if_unmodified_since,\r\n";
             }
             if (chkMaxForwards.Checked)
             {
-               perlScript = perlScript + "my $max_forwards = \"" + txtMaxForwards.Text + "\";\r\n";
+               perlScript = perlScript + "my $max_forwards = \"" + perlString(txtMaxForwards.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tMax_Forwards => $max_forwards,\r\n";
             }
             if (chkProxyAuthorization.Checked)
             {
-               perlScript = perlScript + "my $proxy_authorization = \"" + txtProxyAuthorization.Text + "\";\r\n";
+               perlScript = perlScript + "my $proxy_authorization = \"" + perlString(txtProxyAuthorization.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tProxy_Authorization => $proxy_authorization,\r\n";
             }
             if (chkPragma.Checked)
             {
-               perlScript = perlScript + "my $pragma = \"" + txtPragma.Text + "\";\r\n";
+               perlScript = perlScript + "my $pragma = \"" + perlString(txtPragma.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tPragma => $pragma,\r\n";
             }
             if (chkTransferEncoding.Checked)
             {
-               perlScript = perlScript + "my $transfer_encoding = \"" + txtTransferEncoding.Text + "\";\r\n";
+               perlScript = perlScript + "my $transfer_encoding = \"" + perlString(txtTransferEncoding.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tTransfer_Encoding => $transfer_encoding,\r\n";
             }
             if (chkUpgrade.Checked)
             {
-               perlScript = perlScript + "my $upgrade = \"" + txtUpgrade.Text + "\";\r\n";
+               perlScript = perlScript + "my $upgrade = \"" + perlString(txtUpgrade.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tUpgrade => $upgrade,\r\n";
             }
             if (chkVia.Checked)
             {
-               perlScript = perlScript + "my $via= \"" + txtVia.Text + "\";\r\n";
+               perlScript = perlScript + "my $via= \"" + perlString(txtVia.Text) + "\";\r\n";
                perlHeaders = perlHeaders + "\t\tVia => $via,\r\n";
             }
 
@@ -1622,12 +1622,12 @@ namespace poster {
                {
                   // The custom header's name, with "-" turned into "_", is used in the Perl
                   // variable name; HTTP::Headers turns "_" back into "-" when it sends.
-                  perlScript = perlScript + "my $" + Convert.ToString(dgHeader.Rows[i].Cells[0].Value).Replace("-", "_") + "_custom_header = \"" + Convert.ToString(dgHeader.Rows[i].Cells[1].Value) + "\";\r\n";
+                  perlScript = perlScript + "my $" + Convert.ToString(dgHeader.Rows[i].Cells[0].Value).Replace("-", "_") + "_custom_header = \"" + perlString(Convert.ToString(dgHeader.Rows[i].Cells[1].Value)) + "\";\r\n";
                }
             }
 
             //build the data
-            perlScript = perlScript + "my $post_data = \"" + formatPostString() + "\";\r\n";
+            perlScript = perlScript + "my $post_data = \"" + perlString(formatPostString()) + "\";\r\n";
 
             //build the loop
             perlScript = perlScript + "\r\n#Loop variables\r\n";
@@ -1922,8 +1922,8 @@ namespace poster {
             //build custom post
             perlSource = perlSource + "\r\n#Generat post request\r\n";
             // CRLF pairs become the Perl escape \n, so the script sends LF-only line endings.
-            // Quotes and "$" in the request are not escaped and are interpolated by Perl.
-            perlSource = perlSource + "$request = \"" + txtRaw.Text.Replace("\r\n", "\\n") + "\";\r\n";
+            // Backslashes, quotes, "$" and "@" are escaped, so Perl keeps the request as it is.
+            perlSource = perlSource + "$request = \"" + perlString(txtRaw.Text).Replace("\r\n", "\\n") + "\";\r\n";
 
             //build the loop
             perlSource = perlSource + "\r\n#Loop variables\r\n";
@@ -1957,6 +1957,7 @@ namespace poster {
             //finish building the function
             perlSource = perlSource + "\r\n\t#Send request to server\r\n";
             perlSource = perlSource + "\tprint $sock \"$request\";\r\n";
+            perlSource = perlSource + "\tshutdown($sock, 1);\r\n";
             perlSource = perlSource + "\r\n\t#Receive response from server\r\n";
             perlSource = perlSource + "\twhile ($chunk = <$sock>)\r\n";
             perlSource = perlSource + "\t{\r\n";
@@ -1995,6 +1996,12 @@ namespace poster {
             //Firefox 2
             txtUserAgent.Text = "Mozilla/5.0 (Windows; U; Windows NT 5.1; en-GB; rv:1.8.1.7) Gecko/20070914 Firefox/2.0.0.7)";
          }
+      }
+
+      //escapes text for a perl string in double quotes, so that perl does not interpolate it
+      private String perlString(String text)
+      {
+         return (text ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("$", "\\$").Replace("@", "\\@");
       }
 
       private void SaveFile(String fileContents)

@@ -12,9 +12,10 @@ namespace poster.Tests {
          {
             Ui.FillPost(form, "http://127.0.0.1:8080/path");
             Ui.Get<CheckBox>(form, "chkIfModifiedSince").Checked = true;
+            Ui.Get<DataGridView>(form, "dgPostData").Rows.Add("m", "a@b.c\"$");
             String script = Ui.Export(form, "butExportPerl");
             Assert.Contains("my $url = \"http://127.0.0.1:8080/path\";", script);
-            Assert.Contains("my $post_data = \"a=1&b=2\";", script);
+            Assert.Contains("my $post_data = \"a=1&b=2&m=a\\@b.c\\\"\\$\";", script);
             Assert.Contains("new HTTP::Headers\r\n\t\tAccept => $accept,\r\n\t\tContent_Type => $content_type,\r\n", script);
             Assert.Contains("\t\tCache_Control => $cache_control,\r\n\t\tAccept_Language => $accept_language,\r\n", script);
             Assert.Contains("$ua->agent($user_agent);", script);
