@@ -41,10 +41,7 @@ namespace poster.Tests {
       {
          using (Poster form = Ui.Open())
          {
-            Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
-            Ui.Get<TextBox>(form, "txtHost").Text = "127.0.0.1";
-            Ui.Get<TextBox>(form, "txtPort").Text = "8080";
-            Ui.Get<TextBox>(form, "txtRaw").Text = "POST /raw HTTP/1.0\r\nContent-Length: 15\r\n\r\nm=a@b.c&q=\"$1\\\"";
+            Ui.FillRaw(form, "127.0.0.1", 8080, "POST /raw HTTP/1.0\r\nContent-Length: 15\r\n\r\nm=a@b.c&q=\"$1\\\"");
             String script = Ui.Export(form, "butExportRawPerl");
             Assert.Contains("$request = \"POST /raw HTTP/1.0\\nContent-Length: 15\\n\\nm=a\\@b.c&q=\\\"\\$1\\\\\\\"\";", script);
             Assert.Contains("my $host = shift || '127.0.0.1';", script);

@@ -7,14 +7,6 @@ namespace poster.Tests {
    {
       const String Answer = "HTTP/1.0 200 OK\r\nX-Served: loopback\r\nContent-Length: 5\r\n\r\nhello";
 
-      static void FillRaw(Form form, String host, int port, String raw)
-      {
-         Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
-         Ui.Get<TextBox>(form, "txtHost").Text = host;
-         Ui.Get<TextBox>(form, "txtPort").Text = Convert.ToString(port);
-         Ui.Get<TextBox>(form, "txtRaw").Text = raw;
-      }
-
       [Fact]
       public void SendPostDeliversTheRequestAndShowsTheResponse()
       {
@@ -43,7 +35,7 @@ namespace poster.Tests {
          using (OneShotServer server = new OneShotServer(Answer, true))
          using (Poster form = Ui.Open())
          {
-            FillRaw(form, "127.0.0.1", server.Port, raw);
+            Ui.FillRaw(form, "127.0.0.1", server.Port, raw);
             Assert.Null(Ui.Click(form, "butSendRaw"));
             Assert.Equal(raw, server.Request.Result);
             Assert.Equal(Answer, Ui.Get<TextBox>(form, "txtResult").Text);
@@ -61,7 +53,7 @@ namespace poster.Tests {
          }
          using (Poster form = Ui.Open())
          {
-            FillRaw(form, "127.0.0.1", closedPort, "POST / HTTP/1.0\r\n\r\n");
+            Ui.FillRaw(form, "127.0.0.1", closedPort, "POST / HTTP/1.0\r\n\r\n");
             Assert.NotNull(Ui.Click(form, "butSendRaw"));
             Button button = Ui.Get<Button>(form, "butSendRaw");
             Assert.Equal("Send Raw Post", button.Text);
@@ -79,7 +71,7 @@ namespace poster.Tests {
             Assert.NotNull(Ui.Click(form, "butSend"));
             Assert.False(server.Request.Wait(300));
 
-            FillRaw(form, "", server.Port, "POST / HTTP/1.0\r\n\r\n");
+            Ui.FillRaw(form, "", server.Port, "POST / HTTP/1.0\r\n\r\n");
             Assert.NotNull(Ui.Click(form, "butSendRaw"));
             Assert.False(server.Request.Wait(300));
             Assert.Equal("tabRaw", Ui.Get<TabControl>(form, "tabControl1").SelectedTab.Name);

@@ -39,6 +39,15 @@ namespace poster.Tests {
          Get<DataGridView>(form, "dgHeader").Rows.Add("X-Test", "yes");
       }
 
+      //the raw tab's host, port and request text
+      public static void FillRaw(Form form, String host, int port, String raw)
+      {
+         Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
+         Get<TextBox>(form, "txtHost").Text = host;
+         Get<TextBox>(form, "txtPort").Text = Convert.ToString(port);
+         Get<TextBox>(form, "txtRaw").Text = raw;
+      }
+
       //answers the save dialog with a full path
       public static Action<Form> SaveAs(String path)
       {
