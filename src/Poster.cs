@@ -325,7 +325,7 @@ namespace poster {
          this.butGenerateRaw.TabIndex = 11;
          this.butGenerateRaw.Text = "&Generate Raw Request";
          this.butGenerateRaw.UseVisualStyleBackColor = true;
-         this.butGenerateRaw.Click += new System.EventHandler(this.button1_Click);
+         this.butGenerateRaw.Click += new System.EventHandler(this.butGenerateRaw_Click);
          // 
          // label7
          // 
@@ -1402,7 +1402,7 @@ namespace poster {
       /// Builds the raw request text from the Post tab and shows it on the Raw tab, where it can be
       /// edited before sending.
       /// </summary>
-      private void button1_Click(object sender, System.EventArgs e)
+      private void butGenerateRaw_Click(object sender, System.EventArgs e)
       {
          try
          {
@@ -1696,7 +1696,7 @@ namespace poster {
          postString = formatPostString();
          if(postString == null)
          {
-            // The message of this exception is what button1_Click shows in its message box.
+            // The message of this exception is what butGenerateRaw_Click shows in its message box.
             throw new Exception("No post data entered");
          }
 
