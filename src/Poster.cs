@@ -1139,7 +1139,7 @@ namespace poster {
          this.Controls.Add(this.tabControl1);
          this.Name = "Poster";
          this.Text = "Poster";
-         this.Load += new System.EventHandler(this.Form1_Load);
+         this.Load += new System.EventHandler(this.Poster_Load);
          this.tabControl1.ResumeLayout(false);
          this.tabPost.ResumeLayout(false);
          this.tabPost.PerformLayout();
@@ -1462,7 +1462,7 @@ namespace poster {
       }
 
       //Event handler for form load
-      private void Form1_Load(object sender, System.EventArgs e)
+      private void Poster_Load(object sender, System.EventArgs e)
       {
          // This selects the first entry in each list. Setting cmbUserAgent fires
          // SelectedIndexChanged, which rewrites txtUserAgent with the matching preset.
